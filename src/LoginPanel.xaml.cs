@@ -25,24 +25,28 @@ namespace PasswordBox
             if (TargetTB != null)
             {
                 string NewText = TargetTB.Text;
-                // A shorter text trims the real text from the end to the new length.
-                if (NewText.Length < _currentText.Length)
-                    _currentText = _currentText.Substring(0, NewText.Length);
+                int Added = NewText.Replace("●", "").Length, Caret = TargetTB.CaretIndex;
+                // The dots left stand for the real characters kept; the edit removed the others just
+                // before its new input, which ends at the caret.
+                if (NewText.Length - Added < _currentText.Length)
+                    _currentText = _currentText.Remove(Caret - Added, _currentText.Length - NewText.Length + Added);
                 if (NewText != "")
                 {
                     string s = NewText;
-                    // Any non-dot character is new input, appended to the real text and masked, so
-                    // "●●a" becomes "●●●".
+                    // Any non-dot character is new input, inserted in the real text before the characters
+                    // after the caret and masked, so "●●a" becomes "●●●".
                     for (int i = 0; i < NewText.Length; i++)
                         if (NewText[i] != '●')
                         {
                             s = s.Remove(i, 1).Insert(i, "●");
-                            _currentText = _currentText.Insert(_currentText.Length, NewText[i].ToString());
+                            _currentText = _currentText.Insert(_currentText.Length - NewText.Length + Caret, NewText[i].ToString());
                         }
                     // Assigning Text raises TextChanged again, but that pass sees only dots and
                     // changes nothing.
                     if (s != NewText)
                         TargetTB.Text = s;
+                    // Assigning Text may move the caret, so it is put back.
+                    TargetTB.CaretIndex = Caret;
                 }
             }
         }
